@@ -1,0 +1,35 @@
+using System;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Collections;
+
+namespace UtilFs
+{
+    /// <summary>
+    /// Helper module for <see cref="ROArray{A}"/>
+    /// </summary>
+    public static class ROArray
+    {
+        /// <summary>
+        /// Map the content, in order, of the given read-only array
+        /// using the given transformation function.
+        /// </summary>
+        public static ROArray<B> map<A, B>(FSharpFunc<A, B> f, ROArray<A> c)
+        {
+            var arrayA = c.ba;
+            // A read-only array whose backing array is null cannot be mapped.
+            if (arrayA == null)
+            {
+                throw new ArgumentNullException("array");
+            }
+            int num = arrayA.Length;
+            B[] array = new B[num];
+            // Each output slot is filled at the same index, so order is kept; an empty array
+            // yields an empty result without calling f.
+            for (int i = 0; i < array.Length; i++)
+            {
+                array[i] = f.Invoke(arrayA[i]);
+            }
+            return new ROArray<B>(array);
+        }
+    }
+}
