@@ -5,6 +5,23 @@ using Microsoft.FSharp.Collections;
 namespace UtilFs
 {
     /// <summary>
+    /// A read-only array over the array it is built from, which is kept, not copied.
+    /// </summary>
+    public readonly struct ROArray<A>
+    {
+        internal readonly A[] ba;
+
+        public ROArray(A[] array)
+        {
+            ba = array;
+        }
+
+        public A this[int index] => ba[index];
+
+        public int Length => ba.Length;
+    }
+
+    /// <summary>
     /// Helper module for <see cref="ROArray{A}"/>
     /// </summary>
     public static class ROArray
