@@ -8,20 +8,20 @@ namespace UtilFs
         /// A ValueNone input maps to null, which is None for the reference option.
         /// </summary>
         public static FSharpOption<T> toOption<T>(
-            FSharpValueOption<T> _arg1) =>
-                _arg1 switch
+            FSharpValueOption<T> vopt) =>
+                vopt switch
                 {
-                    var arg1 when arg1.IsSome =>
-                        FSharpOption<T>.Some(arg1.Value),
+                    var vopt_ when vopt_.IsSome =>
+                        FSharpOption<T>.Some(vopt_.Value),
                     _ => null
                 };
 
         public static T getOrElse<T>(
             T d,
-            FSharpValueOption<T> _arg1) =>
-                _arg1 switch
+            FSharpValueOption<T> vopt) =>
+                vopt switch
                 {
-                    var arg1 when arg1.IsSome => arg1.Value,
+                    var vopt_ when vopt_.IsSome => vopt_.Value,
                     _ => d
                 };
 
@@ -31,10 +31,10 @@ namespace UtilFs
         /// </summary>
         public static T getOrElseLazy<T>(
             FSharpFunc<Unit, T> d,
-            FSharpValueOption<T> _arg1) =>
-                _arg1 switch
+            FSharpValueOption<T> vopt) =>
+                vopt switch
                 {
-                    var arg1 when arg1.IsSome => arg1.Value,
+                    var vopt_ when vopt_.IsSome => vopt_.Value,
                     _ => d.Invoke(null)
                 };
 
