@@ -15,7 +15,7 @@ public static class DateTime
     // Exact match under invariant culture, so the input must fit the format fully and the
     // machine's culture cannot change month names or separators.
     if (System.DateTime.TryParseExact(str, fmt, CultureInfo.InvariantCulture, DateTimeStyles.None, out var res))
-      return FSharpOption<System.DateTime> .Some(res);
+      return FSharpOption<System.DateTime>.Some(res);
     else
       return null;
     }
