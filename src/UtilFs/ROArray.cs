@@ -1,6 +1,5 @@
 using System;
 using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Collections;
 
 namespace UtilFs
 {
@@ -38,8 +37,7 @@ namespace UtilFs
             {
                 throw new ArgumentNullException("array");
             }
-            int num = arrayA.Length;
-            B[] array = new B[num];
+            B[] array = new B[arrayA.Length];
             // Each output slot is filled at the same index, so order is kept; an empty array
             // yields an empty result without calling f.
             for (int i = 0; i < array.Length; i++)
